@@ -938,16 +938,16 @@ namespace RobotController
             {
                 if (IsKawasaki)
                 {
-                    Variable type = new Variable("Type", Kawasaki_ProgType.UF_RESET);
+                    Variable type = new Variable("Type", KawasakiRobot_ProgramType.UF_RESET);
 
                     if (!FormGetUserInput.ShowDialog(type))
                         return;
 
-                    var t = (Kawasaki_ProgType)type.Value;
+                    var t = (KawasakiRobot_ProgramType)type.Value;
 
                     var sb = new StringBuilder();
 
-                    if (t == Kawasaki_ProgType.UF_GAUGE)
+                    if (t == KawasakiRobot_ProgramType.UF_GAUGE)
                     {
                         sb.AppendLine(".PROGRAM uf(.id__)");
                         sb.AppendLine("  ;This program is automatically generated");
@@ -955,7 +955,7 @@ namespace RobotController
                         sb.AppendLine("  SETGAUGE uf.org[.id__], uf.xx[.id__], uf.xy[.id__], 1");
                         sb.AppendLine("  GETGHTRANS new_uf.org[.id__], new_uf.xx[.id__], new_uf.xy[.id__], 1");
                     }
-                    else if (t == Kawasaki_ProgType.UF_RESET)
+                    else if (t == KawasakiRobot_ProgramType.UF_RESET)
                     {
                         sb.AppendLine(".PROGRAM uf_reset");
                         sb.AppendLine("  ;This program is automatically generated");
@@ -966,7 +966,7 @@ namespace RobotController
                         sb.AppendLine("  SETGAUGE b.org__,b.xx__,b.xy__,1");
                         sb.AppendLine("  GETGHTRANS b.org__,b.xx__,b.xy__,1");
                     }
-                    else if (t == Kawasaki_ProgType.BASE_GAUGE)
+                    else if (t == KawasakiRobot_ProgramType.BASE_GAUGE)
                     {
                         sb.AppendLine(".PROGRAM uf(.id__)");
                         sb.AppendLine("  ;This program is automatically generated");
@@ -985,7 +985,7 @@ namespace RobotController
                 }
                 else if (IsHyundaiRPC)
                 {
-                    Variable type = new Variable("Type", Hi6_ProgType.UF_RESET);
+                    Variable type = new Variable("Type", HyundaiRobot_ProgramType.UF_RESET);
 
                     Variable ref_uf = new Variable("REF_UF(BASE=0)", 0);
                     Variable work_uf = new Variable("WORK_UF", 6);
@@ -994,9 +994,9 @@ namespace RobotController
                     if (!FormGetUserInput.ShowDialog(type, ref_uf, work_uf, varidx))
                         return;
 
-                    // The dialog is seeded with a Hi6_ProgType value, but its result is cast to
-                    // Hi5_ProgType. The branches below compare against Hi5_ProgType members.
-                    var t = (Hi5_ProgType)type.Value;
+                    // The dialog is seeded with a HyundaiRobot_ProgramType value, so it offers all
+                    // three Hi5 programs, and the branches below compare against its members.
+                    var t = (HyundaiRobot_ProgramType)type.Value;
                     var ref_uf_num = (int)ref_uf.Value;
                     var work_uf_num = (int)work_uf.Value;
                     var var_idx = (int)varidx.Value;
@@ -1019,7 +1019,7 @@ namespace RobotController
                     sb.AppendLine("'THIS PROGRAM IS AUTOMATICALLY GENERATED");
                     sb.AppendLine("'!!!DO NOT MODIFY!!!");
 
-                    if (t == Hi5_ProgType.UF_RESET)
+                    if (t == HyundaiRobot_ProgramType.UF_RESET)
                     {
                         // With REF_UF 0, MKUCRD is given the points P[VarIdx]..P[VarIdx+2] as they
                         // already are. Otherwise those points are first set to the origin and to
@@ -1037,7 +1037,7 @@ namespace RobotController
                             sb.AppendLine($" MKUCRD {work_uf_num},P{var_idx},P{var_idx + 1},P{var_idx + 2}   'RESET WORK UF");
                         }
                     }
-                    else if (t == Hi5_ProgType.UF)
+                    else if (t == HyundaiRobot_ProgramType.UF)
                     {
                         if (ref_uf_num == 0)
                         {
@@ -1061,7 +1061,7 @@ namespace RobotController
                             sb.AppendLine($" MKUCRD {work_uf_num},P{var_idx},P{var_idx + 1},P{var_idx + 2}    'CREATE WORK UF");
                         }
                     }
-                    else if (t == Hi5_ProgType.CURRENT_POSE_VAR)
+                    else if (t == HyundaiRobot_ProgramType.CURRENT_POSE_VAR)
                     {
                         sb.AppendLine("'GET CURRENT POSE");
                         sb.AppendLine("SELTOOL 9 'CALIB TOOL");

@@ -409,7 +409,7 @@ namespace RobotController
             this.panel1.ResumeLayout(false);
             this.panelJOG.ResumeLayout(false);
             this.titlebar.ResumeLayout(false);
-            this.pictureBox1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
         }
     }

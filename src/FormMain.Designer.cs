@@ -87,6 +87,7 @@ namespace RobotController
 						else
 						{
 							instance.SendCmd("wait_manual_guide()");
+							m_manualHandlingMode = true;
 							bt_MANUAL.Checked = true;
 							panelJOG.Enabled = false;
 						}

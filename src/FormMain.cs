@@ -19,9 +19,6 @@ using Abeo.Controls.Roundable;
 using LotusAPI.Robotics.Kawasaki;
 using LotusAPI.Robotics.Doosan;
 using LotusAPI.Robotics.Fanuc;
-using LotusAPI.Robotics.HRLib;
-using LotusAPI.Robotics.ABB;
-using LotusAPI.OS;
 
 namespace RobotController
 {

@@ -1,0 +1,87 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using LotusAPI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RobotController.Tests
+{
+    /// <summary>Runs test bodies on a WinForms thread and reaches the forms' private parts.</summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>Runs the body on an STA thread, with no dialog answers left over.</summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                DialogUtils.PreparedAnswers.Clear();
+                LotusAPI.Controls.FormGetUserInput.PreparedAnswers.Clear();
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test did not finish");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds.</summary>
+        public static void WaitFor(Func<bool> condition, int timeoutMs = 5000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) throw new TimeoutException("Condition not reached");
+                Pump(10);
+            }
+        }
+
+        /// <summary>Pumps the UI thread for the given time.</summary>
+        public static void Pump(int ms)
+        {
+            var watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (watch.ElapsedMilliseconds < ms);
+        }
+
+        public static T Get<T>(object obj, string name)
+        {
+            var type = obj.GetType();
+            var field = type.GetField(name, Any);
+            return (T)(field != null ? field.GetValue(obj) : type.GetProperty(name, Any).GetValue(obj));
+        }
+
+        public static void Set(object obj, string name, object value) => obj.GetType().GetField(name, Any).SetValue(obj, value);
+
+        public static object Call(object obj, string name, params object[] args) =>
+            obj.GetType().GetMethod(name, Any).Invoke(obj, args);
+
+        /// <summary>Clicks a control as the mouse does: its OnClick raises Click.</summary>
+        public static void Click(Control control) => typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
+
+        public static void DoubleClick(Control control) =>
+            typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(control, new object[] { EventArgs.Empty });
+
+        /// <summary>Enqueues answers for the next message boxes and file dialogs.</summary>
+        public static void Answer(params object[] answers)
+        {
+            foreach (var a in answers) DialogUtils.PreparedAnswers.Enqueue(a);
+        }
+    }
+}
