@@ -13,6 +13,7 @@ namespace LotusAPI
         static JsonSerializer Serializer(BindingFlags flags) => JsonSerializer.Create(new JsonSerializerSettings
         {
             TypeNameHandling = TypeNameHandling.Auto,
+            MetadataPropertyHandling = MetadataPropertyHandling.ReadAhead,
             ObjectCreationHandling = ObjectCreationHandling.Replace,
             ContractResolver = new PropertyResolver(flags),
         });

@@ -29,7 +29,7 @@ namespace RobotController.Tests
                 catch (Exception ex) { error = ex; }
                 finally
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) { form.Close(); form.Dispose(); }
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace LotusAPI.Controls
 {
-    [TypeConverter(typeof(ExpandableObjectConverter))]
+    [TypeConverter(typeof(ExpandableObjectConverter)), Newtonsoft.Json.JsonObject]
     public class Variable
     {
         public Variable(string name, object value, bool readOnly = false)

@@ -41,7 +41,7 @@ namespace LotusAPI.Math
     }
 
     /// <summary>A point edited in property grids and stored in settings.</summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
+    [TypeConverter(typeof(ExpandableObjectConverter)), Newtonsoft.Json.JsonObject]
     public class Point3d
     {
         public double X { get; set; }

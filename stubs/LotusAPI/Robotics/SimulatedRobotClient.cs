@@ -13,7 +13,7 @@ using Newtonsoft.Json;
 namespace LotusAPI.Robotics
 {
     /// <summary>Connection settings of a robot client.</summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
+    [TypeConverter(typeof(ExpandableObjectConverter)), JsonObject]
     public class RobotSetting
     {
         public string IP { get; set; } = "127.0.0.1";
@@ -21,7 +21,6 @@ namespace LotusAPI.Robotics
         public override string ToString() => IP;
     }
 
-    [TypeConverter(typeof(ExpandableObjectConverter))]
     public abstract class SimulatedRobotClient : IRobotController
     {
         const int MoveSteps = 20;
