@@ -17,11 +17,25 @@ namespace RobotController.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        /// <summary>Runs the body on an STA thread, with no dialog answers left over.</summary>
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> _work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        /// <summary>
+        /// One STA thread runs every test body, because WinForms posts async continuations to
+        /// the thread that first used it.
+        /// </summary>
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (var work in _work.GetConsumingEnumerable()) work(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs the body on the UI thread, with no dialog answers left over.</summary>
         public static void Run(Action body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            _work.Add(() =>
             {
                 DialogUtils.PreparedAnswers.Clear();
                 LotusAPI.Controls.FormGetUserInput.PreparedAnswers.Clear();
@@ -30,11 +44,10 @@ namespace RobotController.Tests
                 finally
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().ToList()) { form.Close(); form.Dispose(); }
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test did not finish");
+            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
