@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -28,12 +27,12 @@ namespace RobotController.Tests
             return editor;
         }
 
-        static TextEditorControl Text(FormEditor editor) => Ui.Get<TextEditorControl>(editor, "editor");
+        internal static TextEditorControl Text(FormEditor editor) => Ui.Get<TextEditorControl>(editor, "editor");
         static ListBox Programs(FormEditor editor) => Ui.Get<ListBox>(editor, "lb_Progs");
         static string[] Listed(FormEditor editor) => Programs(editor).Items.Cast<object>().Select(i => i.ToString()).ToArray();
 
         /// <summary>Clicks a tool button and waits until the editor is enabled again.</summary>
-        static void Tool(FormEditor editor, string name)
+        internal static void Tool(FormEditor editor, string name)
         {
             Ui.Get<ToolStripButton>(editor, name).PerformClick();
             Ui.Pump(20);
@@ -41,7 +40,7 @@ namespace RobotController.Tests
             Ui.Pump(20);
         }
 
-        static void Upload(FormEditor editor, string text, string expectedMessage)
+        internal static void Upload(FormEditor editor, string text, string expectedMessage)
         {
             Text(editor).Text = text;
             Ui.Answer(true, "OK");
@@ -212,24 +211,18 @@ namespace RobotController.Tests
             var folder = Path.Combine(Path.GetTempPath(), "fanuc-ftp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a program");
-            var script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/LotusAPI/Robotics/Fanuc/fanuc_ftp_server.py");
-            using (var server = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{script}\" \"{folder}\"") { UseShellExecute = false }))
+            using (Robots.StartFtpServer(folder))
             {
-                try
-                {
-                    Ui.WaitFor(() => { try { new TcpClient("127.0.0.1", 21).Close(); return true; } catch (SocketException) { return false; } });
-                    var editor = OpenEditor(Global.RobotType.Fanuc, out var form);
-                    Assert.Empty(Listed(editor));
-                    Upload(editor, "/PROG  MAIN\tMacro\r\n/ATTR\r\nOWNER\t\t= MNEDITOR;\r\nstray line\r\n/MN\r\n   1:L P[1] 100mm/sec FINE ;\r\n/END\r\n",
-                        "Program uploaded successfully!");
-                    var stored = "/PROG  MAIN\tMacro\r\n/ATTR\r\nOWNER\t\t= MNEDITOR;\r\n/MN\r\n   1:L P[1] 100mm/sec FINE ;\r\n/END\r\n".Replace("\r\n", Environment.NewLine);
-                    Assert.Equal(stored, File.ReadAllText(Path.Combine(folder, "main.ls")));
+                var editor = OpenEditor(Global.RobotType.Fanuc, out var form);
+                Assert.Empty(Listed(editor));
+                Upload(editor, "/PROG  MAIN\tMacro\r\n/ATTR\r\nOWNER\t\t= MNEDITOR;\r\nstray line\r\n/MN\r\n   1:L P[1] 100mm/sec FINE ;\r\n/END\r\n",
+                    "Program uploaded successfully!");
+                var stored = "/PROG  MAIN\tMacro\r\n/ATTR\r\nOWNER\t\t= MNEDITOR;\r\n/MN\r\n   1:L P[1] 100mm/sec FINE ;\r\n/END\r\n".Replace("\r\n", Environment.NewLine);
+                Assert.Equal(stored, File.ReadAllText(Path.Combine(folder, "main.ls")));
 
-                    Tool(editor, "reloadProgramList");
-                    Assert.Equal(new[] { "main.ls" }, Listed(editor));
-                    Assert.Equal(stored, Download(editor, "main.ls"));
-                }
-                finally { server.Kill(); }
+                Tool(editor, "reloadProgramList");
+                Assert.Equal(new[] { "main.ls" }, Listed(editor));
+                Assert.Equal(stored, Download(editor, "main.ls"));
             }
         });
 

@@ -64,6 +64,26 @@ namespace RobotController.Tests
             return true;
         }
 
+        /// <summary>Starts the Fanuc controller's FTP stand-in on port 21, serving the folder.</summary>
+        public static System.IDisposable StartFtpServer(string folder)
+        {
+            var script = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/LotusAPI/Robotics/Fanuc/fanuc_ftp_server.py");
+            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3", $"\"{script}\" \"{folder}\"") { UseShellExecute = false });
+            Ui.WaitFor(() =>
+            {
+                try { new System.Net.Sockets.TcpClient("127.0.0.1", 21).Close(); return true; }
+                catch (System.Net.Sockets.SocketException) { return false; }
+            });
+            return new Stopper(server);
+        }
+
+        class Stopper : System.IDisposable
+        {
+            readonly System.Diagnostics.Process _process;
+            public Stopper(System.Diagnostics.Process process) { _process = process; }
+            public void Dispose() { _process.Kill(); _process.WaitForExit(); }
+        }
+
         /// <summary>Forgets the stored robot list.</summary>
         public static void ClearStore()
         {
