@@ -65,14 +65,14 @@ namespace LotusAPI
 
         public override string ToString() => ToToken().ToString(Formatting.Indented);
 
-        public JToken ToToken()
+        internal JToken ToToken()
         {
             if (_object != null) return new JObject(_object.Select(p => new JProperty(p.Key, p.Value.ToToken())));
             if (_array != null) return new JArray(_array.Select(i => i.ToToken()));
             return _value ?? JValue.CreateNull();
         }
 
-        public static Json FromToken(JToken token)
+        internal static Json FromToken(JToken token)
         {
             var j = new Json();
             j.Assign(token);
@@ -80,7 +80,7 @@ namespace LotusAPI
         }
 
         /// <summary>Makes this node hold the given JSON, replacing what it held.</summary>
-        public void Assign(JToken token)
+        internal void Assign(JToken token)
         {
             _object = null;
             _array = null;

@@ -13,19 +13,9 @@ namespace LotusAPI
 
     public static class Library
     {
-        public static InitOptions Options { get; private set; }
+        public static void Initialize(InitOptions options) => Logger.Info("LotusAPI initialized (" + options + ")");
 
-        public static void Initialize(InitOptions options)
-        {
-            Options = options;
-            Logger.Info("LotusAPI initialized (" + options + ")");
-        }
-
-        public static void Terminate()
-        {
-            Options = InitOptions.NONE;
-            Logger.Info("LotusAPI terminated");
-        }
+        public static void Terminate() => Logger.Info("LotusAPI terminated");
 
         /// <summary>Looks for licence dongles; none is attached to this machine.</summary>
         public static void QuerySecureUSBDongles()

@@ -54,8 +54,7 @@ namespace RobotController.Tests
             var list = Programs(editor);
             list.SelectedIndex = Listed(editor).ToList().IndexOf(entry);
             Assert.True(list.SelectedIndex >= 0, entry + " is not listed");
-            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            Ui.MouseDoubleClick(list);
             Ui.Pump(20);
             Ui.WaitFor(() => list.Enabled);
             Ui.Pump(20);

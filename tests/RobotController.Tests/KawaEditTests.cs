@@ -67,8 +67,7 @@ namespace RobotController.Tests
             Assert.Equal(new[] { "demo" }, list.Items.Cast<string>());
 
             list.SelectedIndex = 0;
-            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            Ui.MouseDoubleClick(list);
             Ui.WaitFor(() => ftb.Text.StartsWith(".PROGRAM demo()") && list.Enabled);
             Assert.Equal(string.Concat(new[] { ".PROGRAM demo()", "    LMOVE p1 ;to the part", "    HOME", ".END" }.Select(l => l + Environment.NewLine)), ftb.Text);
             Assert.Equal(Color.Purple.ToArgb(), ColorAt(ftb, "LMOVE").ToArgb());

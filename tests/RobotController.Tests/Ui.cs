@@ -88,6 +88,10 @@ namespace RobotController.Tests
         /// <summary>Clicks a control as the mouse does: its OnClick raises Click.</summary>
         public static void Click(Control control) => typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
 
+        /// <summary>Double-clicks a list entry with the mouse: its OnMouseDoubleClick raises MouseDoubleClick.</summary>
+        public static void MouseDoubleClick(Control control) => typeof(Control).GetMethod("OnMouseDoubleClick", Any)
+            .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+
         public static void DoubleClick(Control control) =>
             typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(control, new object[] { EventArgs.Empty });
 

@@ -106,17 +106,6 @@ namespace LotusAPI.Math
 
         public new Matrix44d Inv() => base.Inv().CopyTo(new Matrix44d());
 
-        public Matrix33d Rotation
-        {
-            get
-            {
-                var m = new Matrix33d();
-                for (int r = 0; r < 3; r++)
-                    for (int c = 0; c < 3; c++) m[r, c] = this[r, c];
-                return m;
-            }
-        }
-
         public Vector3d Translation => new Vector3d(this[0, 3], this[1, 3], this[2, 3]);
     }
 
