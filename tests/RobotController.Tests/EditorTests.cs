@@ -24,6 +24,7 @@ namespace RobotController.Tests
             Ui.Click(Ui.Get<Control>(form, "bt_Editor"));
             Assert.True(editor.Visible);
             Ui.WaitFor(() => editor.Enabled);
+            Ui.Pump(20);
             return editor;
         }
 
