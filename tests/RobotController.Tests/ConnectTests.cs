@@ -173,6 +173,7 @@ namespace RobotController.Tests
                 Assert.InRange(lines, 6, 14);
             }
             form.Close();
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
         });
     }
 }
