@@ -1,8 +1,6 @@
 // Stand-in for LotusAPI.Robotics' arm simulator (renderer: plain stand-in). Loading a model
 // file gives a gantry model whose joints [X, Y, Z, Rx, Ry, Rz] are the flange pose.
-using System;
 using System.IO;
-using System.Linq;
 using LotusAPI.Controls;
 using LotusAPI.Math;
 
@@ -32,9 +30,9 @@ namespace LotusAPI.Robotics
 
         public GantryRobotModel RobotModel { get; private set; }
 
+        /// <summary>Reads the model file (a missing one throws); every model is a gantry here.</summary>
         public void Load(string modelFile)
         {
-            if (!File.Exists(modelFile)) throw new FileNotFoundException("Robot model file not found", modelFile);
             File.ReadAllBytes(modelFile);
             RobotModel = new GantryRobotModel();
         }
