@@ -33,13 +33,8 @@ namespace RobotController.Tests
         static string[] Listed(FormEditor editor) => Programs(editor).Items.Cast<object>().Select(i => i.ToString()).ToArray();
 
         /// <summary>Clicks a tool button and waits until the editor is enabled again.</summary>
-        internal static void Tool(FormEditor editor, string name)
-        {
-            Ui.Get<ToolStripButton>(editor, name).PerformClick();
-            Ui.Pump(20);
-            Ui.WaitFor(() => editor.Enabled && Programs(editor).Enabled);
-            Ui.Pump(20);
-        }
+        internal static void Tool(FormEditor editor, string name) =>
+            Ui.Tool(editor, name, () => editor.Enabled && Programs(editor).Enabled);
 
         internal static void Upload(FormEditor editor, string text, string expectedMessage)
         {

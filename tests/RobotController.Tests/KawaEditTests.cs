@@ -31,13 +31,7 @@ namespace RobotController.Tests
 
         static void Tab(FormKawaEdit form, string tab) => Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, tab);
 
-        static void Tool(FormKawaEdit form, string name)
-        {
-            Ui.Get<ToolStripButton>(form, name).PerformClick();
-            Ui.Pump(20);
-            Ui.WaitFor(() => form.Enabled);
-            Ui.Pump(50);
-        }
+        static void Tool(FormKawaEdit form, string name) => Ui.Tool(form, name, () => form.Enabled);
 
         static string File(string name, string content = null)
         {

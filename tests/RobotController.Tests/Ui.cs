@@ -95,6 +95,15 @@ namespace RobotController.Tests
         public static void DoubleClick(Control control) =>
             typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(control, new object[] { EventArgs.Empty });
 
+        /// <summary>Clicks a form's tool button and waits until its work is done and shown.</summary>
+        public static void Tool(Control owner, string name, Func<bool> idle)
+        {
+            Get<ToolStripButton>(owner, name).PerformClick();
+            Pump(20);
+            WaitFor(idle);
+            Pump(50);
+        }
+
         /// <summary>Enqueues answers for the next message boxes and file dialogs.</summary>
         public static void Answer(params object[] answers)
         {
