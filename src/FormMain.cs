@@ -485,14 +485,15 @@ namespace RobotController
 
             try
             {
-                // Updates Global.CurrentPose so the jog step starts from where the arm is now.
-                GetCurrentPose();
+                // Reads the pose so the jog step starts from where the arm is now; a failed read
+                // gives null and no move.
+                var pose = GetCurrentPose();
 
                 // The button caption is the jog command handed to AdjustPose, so renaming a jog
                 // button changes what it does.
                 var bt = sender as RoundButton;
 
-                var new_pose = Global.AdjustPose(Global.CurrentPose, bt.Text);
+                var new_pose = Global.AdjustPose(pose, bt.Text);
                 await Global.RobotClient.AsyncMoveL(new_pose);
 
             }
@@ -510,10 +511,10 @@ namespace RobotController
 
             try
             {
-                GetCurrentPose();
+                var pose = GetCurrentPose();
 
                 var bt = sender as RoundButton;
-                var new_pose = Global.AdjustPose(Global.CurrentPose, bt.Text);
+                var new_pose = Global.AdjustPose(pose, bt.Text);
                 await Global.RobotClient.AsyncMoveL(new_pose);
             }
             catch (Exception ex)
@@ -528,6 +529,7 @@ namespace RobotController
             try
             {
                 var p = GetCurrentPose();
+                if (p == null) return;
                 _poses.Add(p);
                 // The count is taken before the add, so the label number equals the new pose's
                 // index.
@@ -829,9 +831,9 @@ namespace RobotController
                         }
                     case 2:
                         {
-                            // The value is parsed as a float and truncated toward zero, so "12.9"
+                            // The value is parsed as a double and truncated toward zero, so "12.9"
                             // is sent as 12.
-                            Global.RobotClient.SetInt32Value(int.Parse(tbVarId.Text), (int)float.Parse(tbVarValue.Text));
+                            Global.RobotClient.SetInt32Value(int.Parse(tbVarId.Text), (int)double.Parse(tbVarValue.Text));
                             break;
                         }
                     case 3:

@@ -115,6 +115,32 @@ namespace RobotController.Tests
             Assert.Empty(list.Items);
         });
 
+        /// <summary>A Kawasaki arm that moves but whose pose reads fail.</summary>
+        class PoseReadFails : LotusAPI.Robotics.Kawasaki.KawasakiRobotClient, IRobotController
+        {
+            public new RobotPoseEx GetCurrentPose() => throw new TimeoutException("pose read timed out");
+        }
+
+        [Fact]
+        public void AFailedPoseReadNeitherJogsFromTheLastPoseNorAddsOne() => Ui.Run(() =>
+        {
+            var form = Connected();
+            Press(form, "btCrrPose");
+            var robot = new PoseReadFails();
+            robot.Connect();
+            Global.RobotClient = robot;
+            MoveTo(300, 0, 400);
+            foreach (var key in new[] { "X+", "RX+" })
+            {
+                Ui.Click(Ui.Get<Control>(form, "panelJOG").Controls.OfType<RoundButton>().Single(b => b.Text == key));
+                Ui.WaitFor(() => Ui.Get<Control>(form, "panelMain").Enabled);
+            }
+            Assert.Equal("[World] X=300.000 Y=0.000 Z=400.000 Rx=180.000 Ry=0.000 Rz=0.000", ((LotusAPI.Robotics.Kawasaki.KawasakiRobotClient)robot).GetCurrentPose().ToString());
+            Press(form, "btAdd");
+            Assert.Empty(Poses(form));
+            Assert.Empty(PoseList(form).Items);
+        });
+
         [Fact]
         public void PoseListIsSavedToJsonAndLoadedBack() => Ui.Run(() =>
         {
