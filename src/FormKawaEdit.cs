@@ -33,7 +33,7 @@ namespace RobotController {
 
         #region Program Editor: Text Changed Events
         private void fctb_Program_TextChanged(object sender, FastColoredTextBoxNS.TextChangedEventArgs e) {
-            e.ChangedRange.ClearStyle(StyleNormal);
+            e.ChangedRange.ClearStyle(StyleNormal, StyleComment, StyleKeyword, StyleBuiltin, StyleString, StyleOperator, StyleNumber, StyleSignal, StyleEscape);
             // Comments are styled first, so keywords and numbers after ';' keep the comment style.
             e.ChangedRange.SetStyle(StyleComment, @";.*");
             e.ChangedRange.SetStyle(StyleEscape, @"\\n|\\t|\\r");
@@ -291,9 +291,6 @@ namespace RobotController {
                 var file = DialogUtils.ShowSaveFileDialog("Save program", "AS|*.as");
                 if (file == "")
                     return;
-                // This first write always stores the editor text; the tab-specific write below
-                // then overwrites it, so the data tabs still get their own format.
-                File.WriteAllText(file, ftb.Text);
                 if (IsProgramTab) File.WriteAllText(file, ftb.Text);
                 // Transform and joint blocks are joined into one file, each ending with its own
                 // ".END".
@@ -373,6 +370,7 @@ namespace RobotController {
             foreach(DataGridViewRow row in dgv_TransPoses.Rows) {
                 if (row.Cells[0].Value == null) continue;
                 var name = row.Cells[0].Value.ToString().Trim();
+                if (name.Length == 0) continue;
                 if (name.ToLower() == "tool") continue;
                 if (!ValidName(name)) {
                     throw new Exception($"Pose name is not valid: '{name}', row={row.Index}");

@@ -116,9 +116,10 @@ namespace RobotController.Tests
             Assert.Equal(new[] { "#home 0 10 20 30 40 50", "#park 1 1 1 1 1 1" }, Rows(joints));
 
             trans.Rows[1].Cells[0].Value = "p1";
-            Ui.Answer(File("dup.as"), "OK");
+            Ui.Answer(File("dup.as", "kept"), "OK");
             Ui.Get<ToolStripButton>(form, "saveProgram").PerformClick();
             Assert.Equal("Duplicate pose name: 'p1', row=1", DialogUtils.LastMessage);
+            Assert.Equal("kept", System.IO.File.ReadAllText(File("dup.as")));
         });
 
         [Fact]
