@@ -194,8 +194,9 @@ namespace RobotController
 
         /// <summary>
         /// This sends a bare HTTP/1.1 request to port 80 and collects chunks until the connection
-        /// closes or a chunk contains "&lt;/HTML&gt;". Each chunk is followed by a newline, so the
-        /// result can contain extra line breaks. On any error it logs and returns an empty string.
+        /// closes, a chunk contains "&lt;/HTML&gt;" or no chunk comes within the read timeout. Each
+        /// chunk is followed by a newline, so the result can contain extra line breaks. On any
+        /// error it logs and returns an empty string.
         /// The timeout parameter is not used, and the read timeout is fixed at one second.
         /// </summary>
         public static async Task<string> Fanuc_GetPage(string ip, string path, int timeout = 5000)
@@ -212,9 +213,8 @@ namespace RobotController
 
                     ns.ReadTimeout = 1000;
 
-                    // The byte count passed is the string length. That equals the UTF-8 byte count
-                    // only when the path is ASCII.
-                    await ns.WriteAsync(Encoding.UTF8.GetBytes(request), 0, request.Length);
+                    var bytes = Encoding.UTF8.GetBytes(request);
+                    await ns.WriteAsync(bytes, 0, bytes.Length);
                     await ns.FlushAsync();
 
                     var sb = new StringBuilder();
@@ -223,7 +223,12 @@ namespace RobotController
 
                     while (true)
                     {
-                        int len = await ns.ReadAsync(buf, 0, buf.Length);
+                        // ReadAsync does not honour ReadTimeout, so a read that stays silent that
+                        // long ends the page.
+                        var read = ns.ReadAsync(buf, 0, buf.Length);
+                        if (await Task.WhenAny(read, Task.Delay(ns.ReadTimeout)) != read)
+                            break;
+                        int len = await read;
 
                         if (len <= 0)
                             break;
@@ -364,11 +369,10 @@ namespace RobotController
 
                         var ftp = new FtpClient("ftp://" + FanucRobot.IP, "fanuc", "");
 
-                        // Only .ls files are listed. If the FTP listing returns null, files is
-                        // null and AddRange throws inside the UI callback, where BInvoke logs it.
+                        // Only .ls files are listed. A null FTP listing lists nothing.
                         var files = ftp.ListFiles()
                             ?.FindAll(x => x.ToLower().EndsWith(".ls"))
-                            .ToArray();
+                            .ToArray() ?? new string[0];
 
                         BInvoke(() =>
                         {
@@ -1237,9 +1241,16 @@ var uc{uf_num} = mkucs({uf_num},u{uf_num}_new_org,u{uf_num}_new_xx,u{uf_num}_new
                 var ignore = results["IgnoreCase"].GetBool(false);
 
                 // Find is used as a regular expression, so characters such as '.', '(' or '[' are
-                // pattern syntax rather than literal text. An unbalanced pattern throws
-                // ArgumentException here, and nothing in this method catches it.
-                editor.Text = Regex.Replace(editor.Text, find, repl, ignore ? RegexOptions.IgnoreCase : RegexOptions.None);
+                // pattern syntax rather than literal text. An unbalanced pattern is shown as an
+                // error and leaves the text as it is.
+                try
+                {
+                    editor.Text = Regex.Replace(editor.Text, find, repl, ignore ? RegexOptions.IgnoreCase : RegexOptions.None);
+                }
+                catch (ArgumentException ex)
+                {
+                    DialogUtils.ShowErrMsg(ex.Message);
+                }
             }
         }
     }

@@ -236,6 +236,10 @@ namespace RobotController.Tests
             Assert.Equal("LMOVE p1\r\nJMOVE p2\r\n", Text(editor).Text);
             CtrlH("lmove", "LAPPRO", true);
             Assert.Equal("LAPPRO p1\r\nJMOVE p2\r\n", Text(editor).Text);
+            Ui.Answer("OK");
+            Assert.True(CtrlH("(p", "x", false));
+            Assert.Contains("(p", DialogUtils.LastMessage);
+            Assert.Equal("LAPPRO p1\r\nJMOVE p2\r\n", Text(editor).Text);
         });
 
         [Fact]
@@ -243,27 +247,37 @@ namespace RobotController.Tests
         {
             var http = new TcpListener(IPAddress.Loopback, 80);
             http.Start();
-            var page = "HTTP/1.1 200 OK\r\n\r\n<HTML><BODY>controller</BODY></HTML>";
-            var serve = System.Threading.Tasks.Task.Run(() =>
+            var close = new System.Threading.ManualResetEventSlim();
+            System.Threading.Tasks.Task<string> Serve(string page) => System.Threading.Tasks.Task.Run(() =>
             {
                 using (var client = http.AcceptTcpClient())
                 {
                     var ns = client.GetStream();
                     var request = new byte[1024];
                     var read = ns.Read(request, 0, request.Length);
-                    var bytes = Encoding.ASCII.GetBytes(page);
+                    var bytes = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\n\r\n" + page);
                     ns.Write(bytes, 0, bytes.Length);
+                    close.Wait(10000);
                     return Encoding.ASCII.GetString(request, 0, read);
                 }
             });
             try
             {
+                var serve = Serve("<HTML><BODY>controller</BODY></HTML>");
                 var fetch = FormEditor.Fanuc_GetPage("127.0.0.1", "/");
                 Ui.WaitFor(() => fetch.IsCompleted);
                 Assert.Contains("<HTML><BODY>controller</BODY></HTML>", fetch.Result);
+                close.Set();
                 Assert.Equal("GET / HTTP/1.1\r\n\r\n", serve.Result);
+
+                // A page without the upper-case end tag, on a connection the server keeps open.
+                close.Reset();
+                Serve("<html>kept open</html>");
+                fetch = FormEditor.Fanuc_GetPage("127.0.0.1", "/");
+                Ui.WaitFor(() => fetch.IsCompleted);
+                Assert.Contains("<html>kept open</html>", fetch.Result);
             }
-            finally { http.Stop(); }
+            finally { close.Set(); http.Stop(); }
         });
     }
 }
