@@ -113,7 +113,7 @@ namespace RobotController {
         private void BInvoke(Action action) {
             try {
                 if (InvokeRequired) {
-                    this.BeginInvoke((Delegate)action);
+                    this.BeginInvoke(action);
                 } else action();
             }
             catch (Exception ex) {

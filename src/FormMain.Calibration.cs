@@ -74,19 +74,18 @@ namespace RobotController
 			{
 				if (Global.RobotClient is LotusAPI.Robotics.Doosan.DoosanRobotClient client)
 				{
-					var instance = Global.RobotClient as LotusAPI.Robotics.Doosan.DoosanRobotClient;
 					try
 					{
 						if (m_manualHandlingMode)
 						{
-							instance.SendCmd("");
+							client.SendCmd("");
 							m_manualHandlingMode = false;
 							bt_MANUAL.Checked = false;
 							panelJOG.Enabled = true;
 						}
 						else
 						{
-							instance.SendCmd("wait_manual_guide()");
+							client.SendCmd("wait_manual_guide()");
 							m_manualHandlingMode = true;
 							bt_MANUAL.Checked = true;
 							panelJOG.Enabled = false;

@@ -627,10 +627,7 @@ namespace RobotController
             {
                 // The read runs off the UI thread. A failed read gives null, and ToString then
                 // throws, which is logged.
-                var pose = await Task.Run(async () =>
-                {
-                    return await Task.FromResult(GetCurrentPose().ToString());
-                });
+                var pose = await Task.Run(() => GetCurrentPose().ToString());
                 Logger.Info("Current Pose: " + pose.ToString());
             }
             catch (Exception ex)
@@ -838,7 +835,7 @@ namespace RobotController
                         }
                     case 3:
                         {
-                            Global.RobotClient.SetRealValue(int.Parse(tbVarId.Text), (float)float.Parse(tbVarValue.Text));
+                            Global.RobotClient.SetRealValue(int.Parse(tbVarId.Text), float.Parse(tbVarValue.Text));
                             break;
                         }
                     default: throw new NotSupportedException();
