@@ -436,7 +436,6 @@ namespace RobotController
                     return;
 
                 File.WriteAllText(file, editor.Text);
-                File.WriteAllText(file, editor.Text);
             }
             catch (Exception ex)
             {
@@ -616,9 +615,9 @@ namespace RobotController
                         var prog_name = progname.Split(new char[] { '=' })[1].Trim();
 
                         // convert from utf8 to euckr
-                        var reallyBytes = Encoding.Convert(Encoding.UTF8, encoding, Encoding.UTF8.GetBytes(content));
+                        var euckrBytes = Encoding.Convert(Encoding.UTF8, encoding, Encoding.UTF8.GetBytes(content));
 
-                        HyundaiRobot.WriteFileRaw(prog_name, reallyBytes);
+                        HyundaiRobot.WriteFileRaw(prog_name, euckrBytes);
 
                         BInvoke(() =>
                         {
