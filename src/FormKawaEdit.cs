@@ -686,8 +686,8 @@ namespace RobotController {
         private string _readProgContent(NetworkStream ns) {
             var done = false;
             var enq = false;
-            var str2 = false;
-            var sc = false;
+            var stx = false;
+            var end_marker = false;
             var transmission = false;
             var sb_BUF = new StringBuilder();
             var sb_LINE = new StringBuilder();
@@ -696,7 +696,7 @@ namespace RobotController {
                 // While the end marker has been seen, every byte up to ESC is discarded; only that
                 // ESC ends the loop, so a stream that closes first keeps reading (ReadByte returns
                 // -1, which becomes 255) and never returns.
-                if (sc) {
+                if (end_marker) {
                     if (b != 0x1B) continue;
                     done = true;
                     break;
@@ -706,15 +706,15 @@ namespace RobotController {
                 // block whose bytes are collected until ESC; 'E' after STX marks the end. Bytes
                 // outside a data block are only logged line by line.
                 if (b == 0x05) enq = true;
-                else if (enq && b == 0x02) str2 = true;
-                else if (str2 && b == (byte)'D') transmission = true;
-                else if (str2 && b == (byte)'E') sc = true;
+                else if (enq && b == 0x02) stx = true;
+                else if (stx && b == (byte)'D') transmission = true;
+                else if (stx && b == (byte)'E') end_marker = true;
                 else if (transmission) {
                     // ESC closes one data block and resets the state, so the next block must again
                     // start with ENQ and STX before its payload is kept.
                     if (b == 0x1B) {
                         enq = false;
-                        str2 = false;
+                        stx = false;
                         transmission = false;
                     }
                     else sb_BUF.Append((char)b);

@@ -361,10 +361,10 @@ namespace RobotController
                     }
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Logger.Error(ex2.Message);
-                DialogUtils.ShowErrMsg(ex2.Message);
+                Logger.Error(ex.Message);
+                DialogUtils.ShowErrMsg(ex.Message);
             }
         }
 
